@@ -37,7 +37,7 @@ namespace FlowCal.Services
             try
             {
               
-                OracleConnection con = new OracleConnection(System.Configuration.ConfigurationManager.ConnectionStrings["Flowcal"].ConnectionString);
+                using OracleConnection con = new OracleConnection(System.Configuration.ConfigurationManager.ConnectionStrings["Flowcal"].ConnectionString);
 
                 con.Open();
                 using (OracleCommand cmd = new OracleCommand())

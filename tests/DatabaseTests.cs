@@ -1,5 +1,6 @@
 using Microsoft.Data.Sqlite;
 using System.Configuration;
+using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using Xunit;
@@ -44,6 +45,15 @@ namespace FlowCal.Services.Tests
         public void GetTableDataGivesEmptyForRejectedNamesAndDatabaseErrors(string table, string field)
         {
             Assert.Equal("", new TableData().GetTableData(table, field == null ? null : new[] { field }));
+        }
+
+        [Fact]
+        public void GetTableDataReleasesTheConnectionWhenTheQueryFails()
+        {
+            new TableData().GetTableData("NO_SUCH_TABLE", null);
+            SqliteConnection.ClearAllPools();
+
+            Assert.DoesNotContain(Directory.GetFiles("/proc/self/fd").Select(fd => new FileInfo(fd).LinkTarget), target => target != null && target.EndsWith("services.db"));
         }
 
         [Fact]
