@@ -17,11 +17,11 @@ namespace FlowCal.Services
 
         public object GetTableData(string TableName,string[] Fields)
         {
-            string strJSOnData = string.Empty;
+            string strXmlData = string.Empty;
 
             if (!IsValidIdentifier(TableName) || TableName == "*")
             {
-                return strJSOnData;
+                return strXmlData;
             }
             if (Fields != null)
             {
@@ -29,7 +29,7 @@ namespace FlowCal.Services
                 {
                     if (!IsValidIdentifier(field))
                     {
-                        return strJSOnData;
+                        return strXmlData;
                     }
                 }
             }
@@ -61,9 +61,8 @@ namespace FlowCal.Services
                     {
                         ds.DataSetName = "FlowCal";
                         ds.Tables[0].TableName = TableName;
-                        var json = ds.GetXml();
-                        strJSOnData = json;
-                        strJSOnData = strJSOnData.Replace(Environment.NewLine, string.Empty);
+                        strXmlData = ds.GetXml();
+                        strXmlData = strXmlData.Replace(Environment.NewLine, string.Empty);
                     }
                 }
 
@@ -80,7 +79,7 @@ namespace FlowCal.Services
              
             }
 
-            return strJSOnData.Trim();
+            return strXmlData.Trim();
         }
     }
 }
