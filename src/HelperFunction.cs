@@ -7,9 +7,7 @@ namespace FlowCal.Services
     {
         public static string DataTableToJSONWithJSONNet(DataTable table)
         {
-            string JSONString = string.Empty;
-            JSONString = JsonConvert.SerializeObject(table);
-            return JSONString;
+            return JsonConvert.SerializeObject(table);
         }
         public static string DataSetToJSONWithJSONNet(DataSet _DataSet)
         {
