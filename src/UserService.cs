@@ -21,12 +21,9 @@ namespace FlowCal.Services
             }
             catch {}
 
-            FlowCal.Models.User result = new FlowCal.Models.User();
-
             if (users.Count > 0)
             {
-                result = users.FirstOrDefault(x => x.Email == email && x.Password == password);
-                return result;
+                return users.FirstOrDefault(x => x.Email == email && x.Password == password);
             }
 
             return null;
